@@ -15,12 +15,12 @@ public class PlayerBehaviour : MonoBehaviour
 
         if (Input.GetButtonDown(JumpKey))
         {
-            JetpackParticles.ToList().ForEach(i => i.Play());
+            JetpackParticles.ToList().ForEach(p => p.Play());
         }
 
         if (Input.GetButtonUp(JumpKey))
         {
-            JetpackParticles.ToList().ForEach(i => i.Stop());
+            JetpackParticles.ToList().ForEach(p => p.Stop());
         }
 
         if (this.transform.position.x < -8.0f) 
